@@ -98,6 +98,11 @@ namespace SYS_DAL
         {
             try
             {
+                using (SqlConnection con = new SqlConnection(constr))
+                {
+                    con.Open();
+                    con.Close();
+                }
                 return true;
             }
             catch (System.Exception ex)

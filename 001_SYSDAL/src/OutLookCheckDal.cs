@@ -135,7 +135,20 @@ namespace SYS_DAL
         /// <returns>检测更新数</returns>
         public int UpdateWaitCarInfo(string clid, string WJZT)
         {
-            return 0;
+            try
+            {
+                string strSql = "update [待检车辆] set WJZT = @WJZT where CLID = @CLID";
+                SqlParameter[] parameter = {
+                                               new SqlParameter("@WJZT", WJZT),
+                                               new SqlParameter("@CLID", clid)
+                                           };
+                return DBHelperSQL.Execute(strSql, parameter);
+            }
+            catch (Exception ex)
+            {
+                ini.INIIO.saveLogInf("更新待检车辆信息出错，原因：\r\n" + ex.Message);
+                return -2;
+            }
         }
 
         /// <summary>
@@ -145,7 +158,21 @@ namespace SYS_DAL
         /// <returns>更新数</returns>
         public int UpdateCarInfo(string clhp)
         {
-            return 0;
+            try
+            {
+                // JCZT: "N" not checked, "Y" checked.
+                string strSql = "update [车辆信息] set JCZT = @JCZT where CLHP = @CLHP";
+                SqlParameter[] parameter = {
+                                               new SqlParameter("@JCZT", "Y"),
+                                               new SqlParameter("@CLHP", clhp)
+                                           };
+                return DBHelperSQL.Execute(strSql, parameter);
+            }
+            catch (Exception ex)
+            {
+                ini.INIIO.saveLogInf("更新车辆检测状态出错，原因：\r\n" + ex.Message);
+                return -2;
+            }
         }
     }
 }

@@ -78,7 +78,7 @@ namespace SqlServerStandIn
                     {
                         0x12 => PreloginReply(),
                         0x10 => LoginReply(),
-                        0x01 => Run(Encoding.Unicode.GetString(message, HeadersLength(message), message.Length - HeadersLength(message)), new List<(string, object)>(), false),
+                        0x01 => Run(Encoding.Unicode.GetString(message.AsSpan(HeadersLength(message))), new List<(string, object)>(), false),
                         0x03 => RunRpc(message),
                         _ => ErrorReply("Message type 0x" + type.ToString("X2") + " is not supported.", false),
                     };
@@ -111,20 +111,20 @@ namespace SqlServerStandIn
         static void SendMessage(Stream stream, byte[] payload)
         {
             byte packetId = 1;
-            for (int offset = 0; offset < payload.Length || offset == 0; offset += PacketSize - 8)
+            int offset = 0;
+            do
             {
                 int length = Math.Min(PacketSize - 8, payload.Length - offset);
-                bool last = offset + length >= payload.Length;
                 var packet = new byte[length + 8];
+                Array.Copy(payload, offset, packet, 8, length);
+                offset += length;
                 packet[0] = 0x04;
-                packet[1] = (byte)(last ? 0x01 : 0x00);
+                packet[1] = (byte)(offset == payload.Length ? 0x01 : 0x00); // end of message
                 packet[2] = (byte)(packet.Length >> 8);
                 packet[3] = (byte)packet.Length;
                 packet[6] = packetId++;
-                Array.Copy(payload, offset, packet, 8, length);
                 stream.Write(packet);
-                if (last) break;
-            }
+            } while (offset < payload.Length);
         }
 
         static int HeadersLength(byte[] message) => BitConverter.ToInt32(message, 0);
@@ -139,7 +139,7 @@ namespace SqlServerStandIn
 
         static byte[] LoginReply()
         {
-            var w = new BinaryWriter(new MemoryStream(), Encoding.Unicode);
+            var w = new BinaryWriter(new MemoryStream());
             w.Write((byte)0xE3); // ENVCHANGE: collation
             w.Write((ushort)8);
             w.Write((byte)7);
@@ -164,7 +164,7 @@ namespace SqlServerStandIn
             var parameters = new List<(string, object)>();
             try
             {
-                var r = new BinaryReader(new MemoryStream(message), Encoding.Unicode);
+                var r = new BinaryReader(new MemoryStream(message));
                 r.BaseStream.Position = HeadersLength(message);
                 if (r.ReadUInt16() != 0xFFFF || r.ReadUInt16() != 10)
                     throw new NotSupportedException("Only sp_executesql is supported.");
@@ -231,7 +231,7 @@ namespace SqlServerStandIn
         // rows changed by the others.
         byte[] Run(string sql, List<(string name, object value)> parameters, bool rpc)
         {
-            var w = new BinaryWriter(new MemoryStream(), Encoding.Unicode);
+            var w = new BinaryWriter(new MemoryStream());
             byte statementDone = rpc ? DoneInProc : Done;
             try
             {
@@ -331,7 +331,7 @@ namespace SqlServerStandIn
         // An ERROR token with the message (class 16, so the client throws SqlException).
         static byte[] ErrorReply(string message, bool rpc)
         {
-            var w = new BinaryWriter(new MemoryStream(), Encoding.Unicode);
+            var w = new BinaryWriter(new MemoryStream());
             const string server = "stand-in";
             w.Write((byte)0xAA);
             w.Write((ushort)(4 + 1 + 1 + 2 + message.Length * 2 + 1 + server.Length * 2 + 1 + 4));

@@ -72,9 +72,10 @@ namespace SYS_DAL
                         db_status = true;
                         return true;                        
                     }
-                    catch (System.Exception)
+                    catch (System.Exception ex)
                     {
                         con.Close();
+                        db_error_inf = "数据库初始化出错：" + ex.Message;
                         db_status = false;
                         return false;                        
                     }
@@ -132,6 +133,7 @@ namespace SYS_DAL
                         // Fill adds one DataTable to the DataSet for each result set the batch
                         // returns.
                         da.Fill(ds);
+                        cmd.Parameters.Clear();
                         con.Close();
                         return ds;
                     }
@@ -139,6 +141,7 @@ namespace SYS_DAL
                     {
                         // The connection is closed before the error propagates; the using blocks
                         // dispose it in either case.
+                        cmd.Parameters.Clear();
                         con.Close();
                         throw ex;
                     }
@@ -164,11 +167,13 @@ namespace SYS_DAL
                     {
                         con.Open();
                         da.Fill(dt);
+                        cmd.Parameters.Clear();
                         con.Close();
                         return dt;
                     }
                     catch (Exception ex)
                     {
+                        cmd.Parameters.Clear();
                         con.Close();
                         throw ex;
                     }
@@ -249,11 +254,13 @@ namespace SYS_DAL
                         // when the first column of the first row is NULL, so callers must check
                         // for both.
                         object o = cmd.ExecuteScalar();
+                        cmd.Parameters.Clear();
                         con.Close();
                         return o;
                     }
                     catch (Exception ex)
                     {
+                        cmd.Parameters.Clear();
                         con.Close();
                         throw ex;
                     }
@@ -301,11 +308,13 @@ namespace SYS_DAL
                         // Returns the rows affected by INSERT, UPDATE and DELETE, and -1 for other
                         // statements such as DDL.
                         int i = cmd.ExecuteNonQuery();
+                        cmd.Parameters.Clear();
                         con.Close();
                         return i;
                     }
                     catch (Exception ex)
                     {
+                        cmd.Parameters.Clear();
                         con.Close();
                         throw ex;
                     }
@@ -326,14 +335,15 @@ namespace SYS_DAL
                     {
                         con.Open();
                         int i = cmd.ExecuteNonQuery();
+                        cmd.Parameters.Clear();
                         con.Close();
                         return i;
                     }
                     catch (Exception ex)
                     {
                        // A SqlParameter can belong to only one command's collection at a time.
-                       // Clearing here detaches the parameters so the caller can retry with the
-                       // same objects.
+                       // Clearing here and on success detaches the parameters so the caller can
+                       // run or retry with the same objects.
                        cmd.Parameters.Clear();
                         con.Close();
                         throw ex;

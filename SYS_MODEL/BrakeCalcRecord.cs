@@ -1,8 +1,7 @@
 namespace SYS_MODEL
 {
     /// <summary>
-    /// Code that uses this record must refer to it as BrakeCalcRecord; the class name differs from
-    /// the file name. Setters store values as given, with no validation.
+    /// Mutable record for one run of this check. Setters store values as given, with no validation.
     /// </summary>
     public class BrakeCalcRecord
     {

@@ -1,8 +1,8 @@
 namespace SYS_MODEL
 {
     /// <summary>
-    /// Mutable record for one run of this check; the class name differs from the file name. Setters
-    /// store values as given. Unset floats read as 0 and unset strings as null.
+    /// Mutable record for one run of this check. Setters store values as given. Unset floats read
+    /// as 0 and unset strings as null.
     /// </summary>
     public class PressureTestRecord
     {

@@ -55,8 +55,7 @@ namespace SYS_DAL
                 // constr is stored before the probe runs, so every other method uses these
                 // settings even when the probe fails.
                 constr = "Data Source=" + DB_Address + ";Initial Catalog=" + DB_Name + ";Persist Security Info=True;User ID=" + DB_User + ";password=" + DB_Pwd ;
-                System.Data.DataTable dt = new System.Data.DataTable();
-                SqlDataAdapter da = new SqlDataAdapter();
+                DataTable dt = new DataTable();
                 using (SqlConnection con = new SqlConnection(constr))
                 {
                     try
@@ -66,7 +65,7 @@ namespace SYS_DAL
                         con.Open();
                         SqlCommand cmd = con.CreateCommand();
                         cmd.CommandText = "select * from SYSConfig";
-                        da = new SqlDataAdapter(cmd);
+                        SqlDataAdapter da = new SqlDataAdapter(cmd);
                         da.Fill(dt);
                         con.Close();
                         db_status = true;
@@ -426,9 +425,8 @@ namespace SYS_DAL
                     {
                         // The affected-row count is discarded; use Execute when the caller needs
                         // it.
-                        SqlCommand command = new SqlCommand(sql, con);
                         con.Open();
-                        command.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                         con.Close();
                         return;
                     }
